@@ -66,8 +66,8 @@ namespace GPRS_Utility
             string[] strFields;
             int i;
             bStatus = new bool[8];
-            if (!Query("DI", 1, out strFields, out strResponse) || strFields[1].Trim('0', '1') != "" || strFields[1].Length != 8) return false;
-            for (i = 0; i < 8; i++) bStatus[i] = strFields[1][i] == '1';
+            if (!Query("DI", 1, out strFields, out strResponse) || strFields[1].Trim('0', '1') != "" || strFields[1].Length != bStatus.Length) return false;
+            for (i = 0; i < bStatus.Length; i++) bStatus[i] = strFields[1][i] == '1';
             return true;
         }
 
